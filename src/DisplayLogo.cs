@@ -3,6 +3,7 @@ namespace CDGEditor
     using System;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
     using CDG;
     using CDG.Chunks;
@@ -80,10 +81,10 @@ namespace CDGEditor
             this.logodisplay.GotoChunk(0, this.cdgDisplaylogo.Bitmap);
             // After chunk 0 is drawn, the file and the display are moved to the last chunk's
             // index.
-            Chunk lastchunk = this.logodisplay.Chunks[this.logodisplay.Chunks.Count - 1];
-            this.logodisplay._Position = lastchunk.Index.Value;
+            Chunk lastchunk = this.logodisplay.Chunks.LastOrDefault();
             if (lastchunk != null)
             {
+                this.logodisplay._Position = lastchunk.Index.Value;
                 this.logodisplay.GotoChunk(lastchunk.Index.Value, this.cdgDisplaylogo.Bitmap);
             }
         }

@@ -42,6 +42,11 @@ namespace CDGEditor
         /// uncheck many boxes without each one appending or removing a field.
         /// </summary>
         private bool trigger;
+        /// <summary>
+        /// The delimiter saved before the dialog opened. The delimiter boxes write the setting at
+        /// once, so it is put back when the dialog closes without OK.
+        /// </summary>
+        private char delimiter = Settings.Default.namedelimiter;
 
         protected override void Dispose(bool disposing)
         {
@@ -262,6 +267,7 @@ namespace CDGEditor
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "FileNaming";
             this.Text = "Autofile Naming";
+            this.FormClosed += new FormClosedEventHandler(this.FileNaming_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -667,10 +673,19 @@ namespace CDGEditor
             }
         }
 
+        private void FileNaming_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                Settings.Default.namedelimiter = this.delimiter;
+            }
+        }
+
         /// <summary>
         /// Unchecking one delimiter box checks the other, so exactly one stays selected. Each
         /// switch swaps every dash or underscore in the text and writes the setting at once, before
-        /// OK, so the re-split below and the field handlers use the new delimiter. Example:
+        /// OK, so the re-split below and the field handlers use the new delimiter; closing without
+        /// OK puts the old one back. Example:
         /// "(Album)-(Track)" becomes "(Album)_(Track)".
         /// </summary>
         private void delimdash_CheckedChanged(object sender, EventArgs e)

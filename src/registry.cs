@@ -35,14 +35,15 @@ namespace CDGEditor
                 if (o != null)
                 {
                     // Booleans are stored by the registry as text or a number, so they are
-                    // converted back; other primitives come back as stored.
+                    // converted back; other primitives, such as float and double kept as text,
+                    // are converted to the default's type.
                     if (obj is bool)
                     {
                         obj = Convert.ToBoolean(o);
                     }
                     else
                     {
-                        obj = o;
+                        obj = Convert.ChangeType(o, tp);
                     }
                 }
             }

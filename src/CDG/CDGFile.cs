@@ -38,13 +38,13 @@ namespace CDG
         }
 
         /// <summary>
-        /// Draws on bitmap the picture of the file at chunk index: chunks 0..index applied in
-        /// order to a cleared bitmap.
+        /// Draws on bitmap the picture of the file at chunk index: chunks 0..index that the file
+        /// holds applied in order to a cleared bitmap.
         /// </summary>
         public void GotoChunk(int index, CDGBitmap bitmap)
         {
             bitmap.Clear();
-            for (int i = 0; i <= index; i++)
+            for (int i = 0; i <= index && i < this.Chunks.Count; i++)
             {
                 this.Chunks[i].Apply(bitmap);
             }

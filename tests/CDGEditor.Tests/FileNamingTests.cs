@@ -67,6 +67,24 @@ namespace CDGEditor.Tests
         }
 
         [Fact]
+        public void CancelPutsBackTheDelimiterTheSavedPatternIsSplitOn()
+        {
+            using (FileNaming form = Open("(Album)-(Track)", '-'))
+            {
+                Find<CheckBox>(form, "delimunder").Checked = true;
+                Find<Button>(form, "_CancelButton").PerformClick();
+                form.Close();
+            }
+            Assert.Equal('-', Settings.Default.namedelimiter);
+            using (FileNaming form = new FileNaming())
+            {
+                form.Show();
+                Find<CheckBox>(form, "album").Checked = false;
+                Assert.Equal("(Track)", Find<TextBox>(form, "textBox1").Text);
+            }
+        }
+
+        [Fact]
         public void EmptyTextIsSavedAsTheDefaultPatternWithTheCurrentDelimiter()
         {
             using (FileNaming form = Open("(Title)", '-'))
