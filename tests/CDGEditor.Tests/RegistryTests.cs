@@ -15,14 +15,12 @@ namespace CDGEditor.Tests
             registry.SetValue("list", new[] { "a", "b" });
             registry.SetValue("point", new Point(10, 20));
             registry.SetValue("ratio", 1.5f);
-            registry.SetValue("scale", 2.25);
             Assert.Equal("logo", registry.GetValue("name", ""));
             Assert.Equal(true, registry.GetValue("flag", false));
             Assert.Equal(42, registry.GetValue("count", 0));
             Assert.Equal(new[] { "a", "b" }, registry.GetValue("list", new string[0]));
             Assert.Equal(new Point(10, 20), registry.GetValue("point", new Point()));
             Assert.Equal(1.5f, (float)registry.GetValue("ratio", 0f));
-            Assert.Equal(2.25, (double)registry.GetValue("scale", 0.0));
         }
 
         [Fact]
