@@ -57,7 +57,6 @@ namespace CDGEditor
                 Hashtable props = GetProperties(entry);
                 PropertyInfo[] pis = tp.GetProperties();
                 object o;
-                int val;
                 foreach (PropertyInfo pi in pis)
                 {
                     if (pi.CanWrite)
@@ -68,8 +67,7 @@ namespace CDGEditor
                         // throws here.
                         if (o.GetType() == typeof(int) && props.Contains(pi.Name))
                         {
-                            val = Convert.ToInt32(props[pi.Name]);
-                            pi.SetValue(obj, val, null);
+                            pi.SetValue(obj, Convert.ToInt32(props[pi.Name]), null);
                         }
                     }
                 }
@@ -103,8 +101,7 @@ namespace CDGEditor
 
         private string[] GetStringArray(string entry)
         {
-            string[] arr = (string[])m_Key.GetValue(entry);
-            return arr;
+            return (string[])m_Key.GetValue(entry);
         }
     }
 }
