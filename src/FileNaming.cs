@@ -340,7 +340,7 @@ namespace CDGEditor
 
                 OpenFileDialog d = new OpenFileDialog();
                 d.Filter = "Text Files (*.txt)|*.txt";
-                d.InitialDirectory = CDGEditor.Properties.Settings.Default.filepath;
+                d.InitialDirectory = Settings.Default.filepath;
                 d.Title = "Select a Text File for Autodetection...";
                 d.CheckFileExists = true;
                 DialogResult dr = d.ShowDialog(this);
