@@ -20,7 +20,7 @@ namespace CDGEditor.Tests
             Assert.Equal(42, registry.GetValue("count", 0));
             Assert.Equal(new[] { "a", "b" }, registry.GetValue("list", new string[0]));
             Assert.Equal(new Point(10, 20), registry.GetValue("point", new Point()));
-            Assert.Equal(1.5f, (float)registry.GetValue("ratio", 0f));
+            Assert.Equal(1.5f, registry.GetValue("ratio", 0f));
         }
 
         [Fact]
